@@ -2,6 +2,7 @@
 // resource options, the exception code-namespace mappings, and a localizer that reads each
 // resource's "<culture>.json" files from the virtual file sets.
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
@@ -76,6 +77,7 @@ namespace Volo.Abp.Localization
     {
         private readonly AbpLocalizationOptions _localizationOptions;
         private readonly AbpVirtualFileSystemOptions _virtualFileSystemOptions;
+        private readonly ConcurrentDictionary<(IFileProvider, string), Dictionary<string, string>?> _texts = new();
 
         public JsonStringLocalizerFactory(
             IOptions<AbpLocalizationOptions> localizationOptions,
@@ -107,10 +109,12 @@ namespace Volo.Abp.Localization
                 {
                     foreach (var fileProvider in _virtualFileSystemOptions.FileSets)
                     {
-                        var file = fileProvider.GetFileInfo($"{virtualPath}/{culture}.json");
-                        if (file.Exists)
+                        var texts = _texts.GetOrAdd(
+                            (fileProvider, $"{virtualPath}/{culture}.json"),
+                            key => ReadTexts(key.Item1.GetFileInfo(key.Item2)));
+                        if (texts != null)
                         {
-                            yield return ReadTexts(file);
+                            yield return texts;
                         }
                     }
                 }
@@ -125,8 +129,13 @@ namespace Volo.Abp.Localization
             }
         }
 
-        private static Dictionary<string, string> ReadTexts(IFileInfo file)
+        private static Dictionary<string, string>? ReadTexts(IFileInfo file)
         {
+            if (!file.Exists)
+            {
+                return null;
+            }
+
             using var stream = file.CreateReadStream();
             return JsonSerializer.Deserialize<LocalizationFile>(stream, new JsonSerializerOptions(JsonSerializerDefaults.Web))!.Texts;
         }
